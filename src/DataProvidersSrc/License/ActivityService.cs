@@ -104,10 +104,9 @@ namespace QuaneRen.MP2003.Globals.License
         {
 			lock(dataBase)
 			{
-                IMPDbCommandExecuter commandExecuter = (IMPDbCommandExecuter)dataBase;
                 PrepQuery query = GetStationCountByTypeQuery();
                 query.Parameters.SetValue(SyncConst.ActiveStation.StationType, (int)systemType);
-                return Convert.ToInt32(commandExecuter.GetScalar(query));
+                return Convert.ToInt32(((IMPDbCommandExecuter)dataBase).GetScalar(query));
 			}
         }
 
